@@ -129,6 +129,7 @@ namespace CamaApex2021
             areaView.Name = "areaView";
             areaView.Size = new System.Drawing.Size(75, 39);
             areaView.TabIndex = 1;
+            areaView.BeforeExpand += areaView_BeforeExpand;
             // 
             // splitContainer2
             // 
@@ -181,6 +182,7 @@ namespace CamaApex2021
             refreshToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F5;
             refreshToolStripMenuItem.Size = new System.Drawing.Size(169, 22);
             refreshToolStripMenuItem.Text = "Refresh";
+            refreshToolStripMenuItem.Click += refreshToolStripMenuItem_Click;
             // 
             // exportFileDialog
             // 
@@ -194,6 +196,7 @@ namespace CamaApex2021
             listGeoRefPointsToolStripMenuItem.Name = "listGeoRefPointsToolStripMenuItem";
             listGeoRefPointsToolStripMenuItem.Size = new System.Drawing.Size(169, 22);
             listGeoRefPointsToolStripMenuItem.Text = "List GeoRef Points";
+            listGeoRefPointsToolStripMenuItem.Click += listGeoRefPointsToolStripMenuItem_Click;
             // 
             // viewToolStripMenuItem
             // 
@@ -209,6 +212,7 @@ namespace CamaApex2021
             findSymbolToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F3;
             findSymbolToolStripMenuItem.Size = new System.Drawing.Size(169, 22);
             findSymbolToolStripMenuItem.Text = "Find Symbol...";
+            findSymbolToolStripMenuItem.Click += findSymbolToolStripMenuItem_Click;
             // 
             // exitToolStripMenuItem
             // 
@@ -216,6 +220,7 @@ namespace CamaApex2021
             exitToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F4 | System.Windows.Forms.Keys.Alt;
             exitToolStripMenuItem.Size = new System.Drawing.Size(171, 22);
             exitToolStripMenuItem.Text = "Exit";
+            exitToolStripMenuItem.Click += exitToolStripMenuItem_Click;
             // 
             // toolStripSeparator1
             // 
@@ -228,6 +233,7 @@ namespace CamaApex2021
             exportWithFormToolStripMenuItem.Name = "exportWithFormToolStripMenuItem";
             exportWithFormToolStripMenuItem.Size = new System.Drawing.Size(171, 22);
             exportWithFormToolStripMenuItem.Text = "Export with form...";
+            exportWithFormToolStripMenuItem.Click += exportWithFormToolStripMenuItem_Click;
             // 
             // exportToolStripMenuItem
             // 
@@ -235,6 +241,7 @@ namespace CamaApex2021
             exportToolStripMenuItem.Name = "exportToolStripMenuItem";
             exportToolStripMenuItem.Size = new System.Drawing.Size(171, 22);
             exportToolStripMenuItem.Text = "Export...";
+            exportToolStripMenuItem.Click += exportToolStripMenuItem_Click;
             // 
             // saveAsToolStripMenuItem
             // 
@@ -242,6 +249,7 @@ namespace CamaApex2021
             saveAsToolStripMenuItem.Name = "saveAsToolStripMenuItem";
             saveAsToolStripMenuItem.Size = new System.Drawing.Size(171, 22);
             saveAsToolStripMenuItem.Text = "Save As...";
+            saveAsToolStripMenuItem.Click += saveAstoolStripMenuItem_Click;
             // 
             // saveToolStripMenuItem
             // 
@@ -250,6 +258,7 @@ namespace CamaApex2021
             saveToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Control;
             saveToolStripMenuItem.Size = new System.Drawing.Size(171, 22);
             saveToolStripMenuItem.Text = "Save";
+            saveToolStripMenuItem.Click += saveToolStripMenuItem_Click;
             // 
             // closeToolStripMenuItem
             // 
@@ -257,6 +266,7 @@ namespace CamaApex2021
             closeToolStripMenuItem.Name = "closeToolStripMenuItem";
             closeToolStripMenuItem.Size = new System.Drawing.Size(171, 22);
             closeToolStripMenuItem.Text = "Close";
+            closeToolStripMenuItem.Click += closeToolStripMenuItem_Click;
             // 
             // openToolStripMenuItem
             // 
@@ -264,6 +274,7 @@ namespace CamaApex2021
             openToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.O | System.Windows.Forms.Keys.Control;
             openToolStripMenuItem.Size = new System.Drawing.Size(171, 22);
             openToolStripMenuItem.Text = "Open...";
+            openToolStripMenuItem.Click += openToolStripMenuItem_Click;
             // 
             // newToolStripMenuItem
             // 
@@ -271,6 +282,7 @@ namespace CamaApex2021
             newToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.N | System.Windows.Forms.Keys.Control;
             newToolStripMenuItem.Size = new System.Drawing.Size(171, 22);
             newToolStripMenuItem.Text = "New";
+            newToolStripMenuItem.Click += newToolStripMenuItem_Click;
             // 
             // fileToolStripMenuItem
             // 

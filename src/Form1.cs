@@ -115,9 +115,9 @@ namespace CamaApex2021
         }
 
         /// <summary>
-        /// The control is created on first access, added to Controls and hooked for application
-        /// closing/closed. _sketchClient stays null until then, so direct uses of the field must
-        /// come after an access through this property.
+        /// The control is created on first access, added to Controls and hooked for sketch loaded
+        /// and application closing/closed. _sketchClient stays null until then, so direct uses of
+        /// the field must come after an access through this property.
         /// </summary>
         ISketchClient SketchClient
         {
@@ -127,8 +127,9 @@ namespace CamaApex2021
                 {
                     _sketchClient = new SketchClient();
                     Controls.Add(_sketchClient);
-                    // Only these two events are hooked on creation. The sketch events are attached
-                    // by StartObservingSketchEvents, which only the Open menu calls.
+                    // Only these three events are hooked on creation. The sketch events are attached
+                    // by StartObservingSketchEvents, which only the Open and New menus call.
+                    _sketchClient.SketchLoaded += _sketchClient_SketchLoaded;
                     _sketchClient.ApplicationClosing += _sketchClient_ApplicationClosing;
                     _sketchClient.ApplicationClosed += _sketchClient_ApplicationClosed;
                 }
@@ -173,7 +174,7 @@ namespace CamaApex2021
 
                     // Each record is perimeter|code|name|net area|, then seven empty fields and
                     // the padded code again, twelve fields in all, ending with a bare "\r" and no
-                    // "\n". Example: "120|GLA |Living|900|||||||GLA \r". The numbers use the
+                    // "\n". Example: "120|GLA |Living|900||||||||GLA \r". The numbers use the
                     // current culture's decimal separator.
                     textToWrite += lotlength.ToString();
                     textToWrite += "|";
@@ -236,8 +237,6 @@ namespace CamaApex2021
 
             if (_sketchClient != null)
             {
-                // Removing a handler that was never attached is a no-op, so this line is harmless
-                // on the command-line path.
                 _sketchClient.SketchLoaded -= _sketchClient_SketchLoaded;
                 _sketchClient.ApplicationClosing -= _sketchClient_ApplicationClosing;
                 _sketchClient.ApplicationClosed -= _sketchClient_ApplicationClosed;
@@ -253,6 +252,8 @@ namespace CamaApex2021
 
         private void StartObservingSketchEvents() 
         {
+            // Detached first, so that a second Open or New does not attach the handlers twice.
+            StopObservingSketchEvents();
             if (null != _sketchClient)
             {
                 _sketchClient.SketchClosing += _sketchClient_SketchClosing;
@@ -441,6 +442,8 @@ namespace CamaApex2021
 
         private void pageUpDown_ValueChanged(object sender, EventArgs e)
         {
+            // The client raises PageChanged, whose handler redraws the preview and the tree.
+            _sketch.PageIndex = (int)pageUpDown.Value;
         }
 
         private void UpdateAreaView()
@@ -592,6 +595,14 @@ namespace CamaApex2021
 
         private void areaView_BeforeExpand(object sender, TreeViewCancelEventArgs e)
         {
+            // Only a "Breakdown" node holds its area in Tag. Its "calcs" placeholder is replaced
+            // by the shapes on the first expand.
+            IArea area = e.Node.Tag as IArea;
+            if (area != null && e.Node.Nodes.Count == 1 && e.Node.Nodes[0].Text == "calcs")
+            {
+                e.Node.Nodes.Clear();
+                AddBreakdownNodes(e.Node, area);
+            }
         }
 
         private void Log(string message)
@@ -605,12 +616,17 @@ namespace CamaApex2021
 
         private void newToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            _sketch = SketchClient.New();
+            UpdatePagePreview();
+
+            StartObservingSketchEvents();
         }
 
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Environment.GetCommandLineArgs();
-            string arg = "F:\\dev\\MSOLTEST\\axfiles\\1B0201000050-1.ax3";
+            if (openSketchDialog.ShowDialog(this) != DialogResult.OK)
+                return;
+            string arg = openSketchDialog.FileName;
 
             _sketch = SketchClient.OpenToPage(arg, 0);
             UpdatePagePreview();
@@ -620,27 +636,36 @@ namespace CamaApex2021
 
         private void closeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            _sketchClient.Close();
         }
 
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            _sketchClient.Save();
         }
 
         private void saveAstoolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            if (saveSketchDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                File.WriteAllText(saveSketchDialog.FileName, _sketchClient.SaveAsBase64String());
+            }
         }
 
         private void exportToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            if (exportFileDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                _sketchClient.ExportPageImages(exportFileDialog.FileName, "");
+            }
         }
 
         private void exportWithFormToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            if (exportFormFileDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                _sketchClient.ExportPageImages(exportFormFileDialog.FileName, "form");
+            }
         }
 
         private void findSymbolToolStripMenuItem_Click(object sender, EventArgs e)
@@ -651,7 +676,14 @@ namespace CamaApex2021
 
         private void listGeoRefPointsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            if (_sketch.GeoReferencePoints.Count == 0)
+            {
+                Log("No GeoRef points");
+            }
+            foreach (IGeoReferencePoint point in _sketch.GeoReferencePoints)
+            {
+                Log(string.Format("GeoRef point ({0}, {1}) at lat {2}, long {3}", point.X, point.Y, point.Latitude, point.Longitude));
+            }
         }
 
         private void refreshToolStripMenuItem_Click(object sender, EventArgs e)
