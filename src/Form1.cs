@@ -299,7 +299,7 @@ namespace CamaApex2021
         private void _sketchClient_SketchClosing(object sender, CancelEventArgs e)
         {
             Log("Sketch closing");
-            _sketchClient.ExportPageImages("F:\\dev\\MSOLTEST\\axfiles\\1B0201000050-1.jpg", "");
+            _sketchClient.ExportPageImages(Path.ChangeExtension(_sketchClient.Sketch.Name, ".jpg"), "");
             Close();
         }
 
@@ -319,7 +319,7 @@ namespace CamaApex2021
             Log("Saved: " + path);
             string base64 = _sketchClient.SaveAsBase64String();
             Log("Base64 (initial chars): " + base64.Substring(0, 16) + "...");
-            _sketchClient.ExportPageImages("C:\\Users\\Public\\Documents\\test_saving.png", "");
+            _sketchClient.ExportPageImages(Path.ChangeExtension(path, ".png"), "");
         }
 
         private void _sketchClient_GeoReferencePointsPlaced(object sender, CancelEventArgs e)

@@ -21,11 +21,13 @@ namespace CamaApex2021.Tests
         public LinkTests()
         {
             Directory.CreateDirectory(_folder);
+            Directory.CreateDirectory(_folder + "-home");
         }
 
         public void Dispose()
         {
             Directory.Delete(_folder, true);
+            Directory.Delete(_folder + "-home", true);
         }
 
         Process Start(params string[] args)
@@ -35,6 +37,9 @@ namespace CamaApex2021.Tests
                 UseShellExecute = false,
                 WorkingDirectory = _folder
             };
+            // A home of its own, so that the file dialog never starts in a folder that an earlier
+            // run remembered and has since deleted.
+            info.EnvironmentVariables["HOME"] = _folder + "-home";
             return Process.Start(info);
         }
 
