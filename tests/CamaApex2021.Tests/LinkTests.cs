@@ -17,17 +17,18 @@ namespace CamaApex2021.Tests
         const string HostTitle = "Sketch host (stand-in)";
         static readonly string Here = AppDomain.CurrentDomain.BaseDirectory;
         readonly string _folder = Path.Combine(Path.GetTempPath(), "cama-" + Guid.NewGuid().ToString("N"));
+        readonly string _home;
 
         public LinkTests()
         {
             Directory.CreateDirectory(_folder);
-            Directory.CreateDirectory(_folder + "-home");
+            _home = Directory.CreateDirectory(_folder + "-home").FullName;
         }
 
         public void Dispose()
         {
             Directory.Delete(_folder, true);
-            Directory.Delete(_folder + "-home", true);
+            Directory.Delete(_home, true);
         }
 
         Process Start(params string[] args)
@@ -39,7 +40,7 @@ namespace CamaApex2021.Tests
             };
             // A home of its own, so that the file dialog never starts in a folder that an earlier
             // run remembered and has since deleted.
-            info.EnvironmentVariables["HOME"] = _folder + "-home";
+            info.EnvironmentVariables["HOME"] = _home;
             return Process.Start(info);
         }
 
