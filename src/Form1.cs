@@ -141,17 +141,17 @@ namespace CamaApex2021
             Log("Apex Sketch app closing");
             // Reads the command line again. This handler only exists after the constructor has
             // checked that args[1] is present.
-            string args = System.Environment.GetCommandLineArgs()[1];
+            string jpeg_filename = System.Environment.GetCommandLineArgs()[1];
             // Same four-character strip as the constructor, so .jpg, .dat and .end all share the
             // sketch's base name, e.g. "a.ax3" gives "a.jpg", "a.dat" and "a.end".
-            args = args.Substring(0, args.Length - 4);
-            string end_filename = args;
+            jpeg_filename = jpeg_filename.Substring(0, jpeg_filename.Length - 4);
+            string end_filename = jpeg_filename;
             end_filename += ".end";
-            string dat_filename = args;
+            string dat_filename = jpeg_filename;
             dat_filename += ".dat";
-            args += ".jpg";
+            jpeg_filename += ".jpg";
 
-            _sketchClient.ExportPageImages(args, "page:0");
+            _sketchClient.ExportPageImages(jpeg_filename, "page:0");
             string textToWrite = "";
             // Walks every page of the sketch, not only the current one. _sketch must still be set
             // here, which holds because DisconnectFromSketchApp removes this handler before
