@@ -164,7 +164,6 @@ namespace CamaApex2021
                     IArea area = pg[z];
                     string code = area.Code;
                     string desc = area.Name;
-                    double bldgarea = area.BaseArea;
                     double landarea = area.NetArea;
                     double lotlength = area.Perimeter;
 
@@ -178,7 +177,7 @@ namespace CamaApex2021
                     // current culture's decimal separator.
                     textToWrite += lotlength.ToString();
                     textToWrite += "|";
-                    textToWrite += code.PadRight(4);
+                    textToWrite += code4;
                     textToWrite += "|";
                     textToWrite += desc;
                     textToWrite += "|";

@@ -41,7 +41,6 @@ namespace Apex.Integration.Client
         double Multiplier { get; }
         int Sign { get; }
         double NetArea { get; }
-        double BaseArea { get; }
         double Perimeter { get; }
         double AverageWallHeight { get; }
         double WallArea { get; }

@@ -5,7 +5,7 @@
 //   subject|address|city|county|state|zip|lender/client|lender/client address|file number|case number|borrower|appraiser|appraiser address
 //   tag|name|value        an extra tag: of the subject before the first page, else of the last area
 //   page                  starts the next page (page 0 first)
-//   area|code|name|description|multiplier|sign|net area|base area|perimeter|average wall height|wall area
+//   area|code|name|description|multiplier|sign|net area|perimeter|average wall height|wall area
 //   shape|name|length|height|central angle|area    a breakdown shape of the last area
 //   symbol|key code|name  a symbol on the last page
 //   geo|x|y|latitude|longitude                     a geo-reference point of the sketch
@@ -78,8 +78,8 @@ namespace Apex.Integration.Client
                         last.Add(new Area
                         {
                             Code = f[1], Name = f[2], Description = f[3], Multiplier = Number(f[4]), Sign = (int)Number(f[5]),
-                            NetArea = Number(f[6]), BaseArea = Number(f[7]), Perimeter = Number(f[8]),
-                            AverageWallHeight = Number(f[9]), WallArea = Number(f[10])
+                            NetArea = Number(f[6]), Perimeter = Number(f[7]),
+                            AverageWallHeight = Number(f[8]), WallArea = Number(f[9])
                         });
                         break;
                     case "shape":
@@ -113,7 +113,7 @@ namespace Apex.Integration.Client
                 Line(text, "page");
                 foreach (Area a in page)
                 {
-                    Line(text, "area", a.Code, a.Name, a.Description, Text(a.Multiplier), Text(a.Sign), Text(a.NetArea), Text(a.BaseArea),
+                    Line(text, "area", a.Code, a.Name, a.Description, Text(a.Multiplier), Text(a.Sign), Text(a.NetArea),
                          Text(a.Perimeter), Text(a.AverageWallHeight), Text(a.WallArea));
                     foreach (Tag tag in a.Tags)
                         Line(text, "tag", tag.Name, tag.Value);
@@ -178,7 +178,6 @@ namespace Apex.Integration.Client
         public double Multiplier { get; set; }
         public int Sign { get; set; }
         public double NetArea { get; set; }
-        public double BaseArea { get; set; }
         public double Perimeter { get; set; }
         public double AverageWallHeight { get; set; }
         public double WallArea { get; set; }
